@@ -46,6 +46,7 @@ public partial class Form1 : System.Windows.Forms.Form
         webView.Source = new System.Uri("https://news.yahoo.co.jp/", System.UriKind.Absolute);
         webView.TabIndex = 0;
         webView.ZoomFactor = 1D;
+        webView.NavigationCompleted += webView2_NavigationCompleted;
         // 
         // addressBar
         // 
