@@ -54,6 +54,7 @@ namespace ClassLibrary1 {
             if (webView != null && webView.CoreWebView2 != null)
             {
                 string s = "";
+                condition.Reset();
                 webView.CoreWebView2.Navigate(url);
                 // Wait runs on a pool thread because NavigationCompleted is raised on the UI
                 // thread, and blocking that thread would keep the signal from arriving. Either
@@ -73,7 +74,7 @@ namespace ClassLibrary1 {
                 // scroll down to the page bottom
                
 
-                await webView.ExecuteScriptAsync("window.scroll(0, 10000);");
+                await webView.ExecuteScriptAsync("window.scroll(0, " + bottom + ");");
                 await webView.CoreWebView2.ExecuteScriptAsync(
     "window.chrome.webview.postMessage(window.document.URL);");
                 // wait untill ajax connection ends
@@ -81,9 +82,9 @@ namespace ClassLibrary1 {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(250);
                 int cnt = 0;
-                // Repeats until two reads of outerHTML taken about 250 ms apart match.
-                // Thread.Sleep blocks the UI thread during each pause.
-                while (true)
+                // Repeats until two reads of outerHTML taken about 250 ms apart match, for at most
+                // 40 rounds (about 10 seconds). Thread.Sleep blocks the UI thread during each pause.
+                while (cnt < 40)
                 {
                     if (strBeforeHTML == await webView.ExecuteScriptAsync("document.documentElement.outerHTML"))
                     {
@@ -120,11 +121,10 @@ namespace ClassLibrary1 {
                 MessageBox.Show("NG-webView2_NavigationCompleted()");
                 System.Console.WriteLine(e.WebErrorStatus);
             }
-            // Signal drops the count to zero, which releases the Wait in goButton_Click. Reset
-            // restores it to 1 so the next navigation blocks again.
-            condition.Signal();
-            System.Threading.Thread.Sleep(1);
+            // Reset then Signal leaves the count at zero, which releases the Wait in goButton_Click
+            // however late it begins. The next click resets it to 1 before it navigates.
             condition.Reset();
+            condition.Signal();
         }
     }
 }

@@ -21,11 +21,11 @@ public partial class Form2 : Form
 
     private struct MSG
     {
-        public int HWnd;
+        public IntPtr HWnd;
         public int Msg;
 
-        public int WParam;
-        public int LParam;
+        public IntPtr WParam;
+        public IntPtr LParam;
         public int Time;
 
         public Form2.POINTAPI Pt;
@@ -48,8 +48,8 @@ public partial class Form2 : Form
     private static extern System.Int32 DispatchMessage(ref Form2.MSG lpMsg);
 
     /// <summary>
-    /// Holds 0 when created, -1 when WebView2 init failed, 1 when ready or loading, 2 after a
-    /// successful navigation, and 3 once the file is written.
+    /// Holds 0 when created, -1 when WebView2 init or a navigation failed, 1 when ready or loading,
+    /// 2 after a successful navigation, and 3 once the file is written.
     /// </summary>
     public int ReadCompleted = 0;
     public long fileZise = 0;
@@ -83,11 +83,13 @@ public partial class Form2 : Form
         int waitsec = ((waitMsec & 0x00ff_0000) >> 16) * 100;
         int waitMaxsec = waitMsec & 0x0000_ffff;
         ReadCompleted = 1;
+        fileZise = 0;
         if (webView21 != null && webView21.CoreWebView2 != null)
         {
             webView21.CoreWebView2.Navigate(url);
-            // Only a successful navigation sets 2 in webView2_NavigationCompleted.
-            while (ReadCompleted < 2)
+            // webView2_NavigationCompleted sets 2 after a successful navigation and -1 after a
+            // failed one, whose page is not read, so the file holds "null".
+            while (ReadCompleted == 1)
                 await Task.Delay(100);
             if (waitScrollsec > 0)
             {
@@ -112,7 +114,7 @@ public partial class Form2 : Form
             bool isok = false;
             string _stringUTF8 = "";
             string stringUTF8 = "";
-            for (int i = 0; ; i++)
+            for (int i = 0; ReadCompleted == 2; i++)
             {
                 _stringUTF8 = await webView21.ExecuteScriptAsync("document.documentElement.outerHTML");
                 // if get full html, break
@@ -168,5 +170,6 @@ public partial class Form2 : Form
         {
             ReadCompleted = 2;
         }
+        else ReadCompleted = -1;
     }
 }

@@ -20,11 +20,11 @@ public class PageLoader
 
     private struct MSG
     {
-        public int HWnd;
+        public IntPtr HWnd;
         public int Msg;
 
-        public int WParam;
-        public int LParam;
+        public IntPtr WParam;
+        public IntPtr LParam;
         public int Time;
 
         public PageLoader.POINTAPI Pt;
@@ -74,18 +74,14 @@ public class PageLoader
     /// <summary>
     /// Mode 0 creates Form2 and runs it on its own thread, mode 1 loads a page into the temp file,
     /// and mode 2 exits. The method returns -1 on WebView2 failure or when the saved file is under
-    /// 1000 bytes, and 0 otherwise, including after a timeout.
+    /// 1000 bytes (as after a failed navigation or a timeout in mode 1), and 0 otherwise, including
+    /// after a timeout in mode 0.
     /// </summary>
     public static int GetHtml(String url, int waitsec, int mode)
     {
         if (mode == 0) // forms initializing
         {
             form2 = new Form2();
-            if (form2.ReadCompleted == -1)
-            {
-                MessageBox.Show("WebView2 error!!!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return -1;
-            }
             thread = new Thread(form_Start);
             thread.Start();
             int startTime = System.Environment.TickCount;
@@ -104,27 +100,36 @@ public class PageLoader
                 {
                     break;
                 }
-                if (form2.ReadCompleted == 1) // initialize of forms completed successfully
+                if (form2.ReadCompleted != 0) // initialize of forms completed or failed
                 {
                     break;
                 }
             }
+            if (form2.ReadCompleted == -1)
+            {
+                MessageBox.Show("WebView2 error!!!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return -1;
+            }
         }
         else if (mode == 1) // set url
         {
-            // The returned Task is not awaited. Progress is seen only when ReadCompleted reaches
-            // 3, which is set after the file is written.
-            form2.ReadPageAsync(url, waitsec);
+            // The returned Task is not awaited: the loop ends when ReadCompleted reaches 3, set
+            // after the file is written, or when the read ends any other way.
+            Task read = form2.ReadPageAsync(url, waitsec);
+            // The read may wait for the scroll delay and 5 seconds after the scroll, then for the
+            // HTML (see Form2.ReadPageAsync), so those waits add to the 10 seconds.
+            int waitScrollsec = (waitsec >> 24) * 100;
+            int timeout = 10000 + (waitScrollsec > 0 ? waitScrollsec + 5000 : 0) + (waitsec & 0x0000_ffff);
             int startTime = System.Environment.TickCount;
             PageLoader.MSG msg = new PageLoader.MSG();
             while (true)
             {
                 Task task = Task.Delay(10);
-                if (System.Environment.TickCount > startTime + 10000) // make it clearly timeout
+                if (System.Environment.TickCount > startTime + timeout) // make it clearly timeout
                 {
                     break;
                 }
-                if (form2.ReadCompleted == 3) // control exits while loop
+                if (form2.ReadCompleted == 3 || read.IsCompleted) // control exits while loop
                 {
                     break;
                 }
@@ -133,8 +138,8 @@ public class PageLoader
                     DispatchMessage(ref msg);
                 }
             }
-            // A failed read writes the four-character text "null", so it always lands below this
-            // limit.
+            // A failed read writes the four-character text "null", and a read that has not written
+            // the file leaves fileZise at 0, so both land below this limit.
             if (form2.fileZise < 1000) return -1;
         }
         else if (mode == 2) // form termination

@@ -27,13 +27,22 @@ public class PageLoaderTests
             Assert.Equal(0, UiThread.Run(() => PageLoader.GetHtml(big.Url, 0x1388, 1)));
             Assert.Contains("<p>" + Text + "</p>", Saved());
 
-            Assert.Equal(-1, UiThread.Run(() => PageLoader.GetHtml(small.Url, 0, 1)));
+            // An HTML wait of 11 seconds, past GetHtml's own 10: the earlier read's result must
+            // not count for this one.
+            Assert.Equal(-1, UiThread.Run(() => PageLoader.GetHtml(small.Url, 0x2AF8, 1)));
             Assert.DoesNotContain(Text, Saved());
 
             // A scroll delay of 100 ms in the top byte: the page scrolls and messages are pumped
             // for 5 seconds before the HTML is read.
             Assert.Equal(0, UiThread.Run(() => PageLoader.GetHtml(big.Url, 0x0100_1388, 1)));
             Assert.Contains("<p>" + Text + "</p>", Saved());
+
+            // A failed navigation ends the read and saves "null" in place of the earlier page.
+            string refused;
+            using (var closed = new PageServer(""))
+                refused = closed.Url;
+            Assert.Equal(-1, UiThread.Run(() => PageLoader.GetHtml(refused, 0x1388, 1)));
+            Assert.Equal("null", Saved());
 
             Assert.Equal(0, UiThread.Run(() => PageLoader.GetHtml(big.Url, 0x1388, 2)));
         }
