@@ -13,7 +13,7 @@ namespace ClassLibrary1 {
     {
         readonly CountdownEvent condition = new CountdownEvent(1);
         string url;
-        int nn = 0;
+        int clickCount = 0;
 
         public Form1(string urls)
         {
@@ -50,7 +50,7 @@ namespace ClassLibrary1 {
         // Go to the url when the user clicks the go button
         private async void goButton_Click(object sender, EventArgs e)
         {
-            nn++;
+            clickCount++;
             if (webView != null && webView.CoreWebView2 != null)
             {
                 string s = "";

@@ -52,7 +52,7 @@ public partial class Form2 : Form
     /// 2 after a successful navigation, and 3 once the file is written.
     /// </summary>
     public int ReadCompleted = 0;
-    public long fileZise = 0;
+    public long fileSize = 0;
 
     public Form2()
     {
@@ -83,7 +83,7 @@ public partial class Form2 : Form
         int waitsec = ((waitMsec & 0x00ff_0000) >> 16) * 100;
         int waitMaxsec = waitMsec & 0x0000_ffff;
         ReadCompleted = 1;
-        fileZise = 0;
+        fileSize = 0;
         if (webView21 != null && webView21.CoreWebView2 != null)
         {
             webView21.CoreWebView2.Navigate(url);
@@ -156,7 +156,7 @@ public partial class Form2 : Form
 
             ReadCompleted = 3;
             FileInfo fi = new FileInfo(path);
-            fileZise = fi.Length;
+            fileSize = fi.Length;
         }
     }
     public void Terminate()

@@ -139,8 +139,8 @@ public class PageLoader
                 }
             }
             // A failed read writes the four-character text "null", and a read that has not written
-            // the file leaves fileZise at 0, so both land below this limit.
-            if (form2.fileZise < 1000) return -1;
+            // the file leaves fileSize at 0, so both land below this limit.
+            if (form2.fileSize < 1000) return -1;
         }
         else if (mode == 2) // form termination
         {
