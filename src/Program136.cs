@@ -5,67 +5,67 @@
 class Program136 {
     static void Main()
     {
-        JyoutaiDef complete = new JyoutaiDef();
-        complete.Init();
+        JyoutaiDef current = new JyoutaiDef();
+        current.Init();
         var queue = new System.Collections.Generic.Queue<JyoutaiDef>();
-        queue.Enqueue(complete);
-        var shother = int.MaxValue;
+        queue.Enqueue(current);
+        var shortest = int.MaxValue;
         while (queue.Count != 0) {
-            complete = queue.Dequeue();
+            current = queue.Dequeue();
             // Level rises on each dequeue, and children copy it before their own increment. The
             // start reaches 1, and a goal after 7 crossings reaches 8. Deeper states are dropped,
             // but goals at the same level still print.
-            if (++complete.Level > shother) continue;
-            if (!complete.IsKyabetuLeft && !complete.IsHitujiLeft && !complete.IsOOkamiLeft) {
-                shother = complete.Level;
+            if (++current.Level > shortest) continue;
+            if (!current.IsKyabetuLeft && !current.IsHitujiLeft && !current.IsOOkamiLeft) {
+                shortest = current.Level;
                 System.Console.WriteLine("Answer");
-                System.Console.WriteLine(complete.MoveLog);
+                System.Console.WriteLine(current.MoveLog);
             }
-            else if (complete.IsNouhuLeft) {
+            else if (current.IsNouhuLeft) {
                 // JyoutaiDef is a struct, so each assignment copies it and no branch alters
-                // complete.
-                var next = complete;
+                // current.
+                var next = current;
                 next.IsNouhuLeft = false;
                 next.MoveLog += "何も連れずに右,";
                 if (IsValid(next)) queue.Enqueue(next);
-                if (complete.IsKyabetuLeft) {
-                    next = complete;
+                if (current.IsKyabetuLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsKyabetuLeft = false;
                     next.MoveLog += "キャベツを連れて右,";
                     if (IsValid(next)) queue.Enqueue(next);
                 }
-                if (complete.IsHitujiLeft) {
-                    next = complete;
+                if (current.IsHitujiLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsHitujiLeft = false;
                     next.MoveLog += "羊を連れて右,";
                     if (IsValid(next)) queue.Enqueue(next);
                 }
-                if (complete.IsOOkamiLeft) {
-                    next = complete;
+                if (current.IsOOkamiLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsOOkamiLeft = false;
                     next.MoveLog += "狼を連れて右,";
                     if (IsValid(next)) queue.Enqueue(next);
                 }
             }
             else {
-                var next = complete;
+                var next = current;
                 next.IsNouhuLeft = true;
                 next.MoveLog += "何も連れずに左,";
                 if (IsValid(next)) queue.Enqueue(next);
-                if (!complete.IsKyabetuLeft) {
-                    next = complete;
+                if (!current.IsKyabetuLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsKyabetuLeft = true;
                     next.MoveLog += "キャベツを連れて左,";
                     if (IsValid(next)) queue.Enqueue(next);
                 }
-                if (!complete.IsHitujiLeft) {
-                    next = complete;
+                if (!current.IsHitujiLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsHitujiLeft = true;
                     next.MoveLog += "羊を連れて左,";
                     if (IsValid(next)) queue.Enqueue(next);
                 }
-                if (!complete.IsOOkamiLeft) {
-                    next = complete;
+                if (!current.IsOOkamiLeft) {
+                    next = current;
                     next.IsNouhuLeft = next.IsOOkamiLeft = true;
                     next.MoveLog += "狼を連れて左,";
                     if (IsValid(next)) queue.Enqueue(next);

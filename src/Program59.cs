@@ -13,7 +13,7 @@ class Program59
 
         // Level of the first answer found. It holds int.MaxValue until then, so no state is pruned
         // before that answer.
-        int aja = int.MaxValue;
+        int answerLevel = int.MaxValue;
 
         while (queue.Count != 0)
         {
@@ -23,14 +23,14 @@ class Program59
             // at n + 1, and its children carry that value. Arrangements can recur, and this cutoff
             // is what ends the search. Using > rather than >= still checks the rest of the
             // answer's level, so every shortest sequence prints.
-            if (++j.Level > aja)
+            if (++j.Level > answerLevel)
             {
                 continue;
             }
 
             if (!j.IsKyabetuLeft && !j.IsHitujiLeft && !j.IsOOkamiLeft)
             {
-                aja = j.Level;
+                answerLevel = j.Level;
                 Console.WriteLine("Answer");
                 Console.WriteLine(j.MoveLog);
                 continue;
